@@ -21,6 +21,8 @@ namespace WorkstationManager
 
         private bool _needLogin;
 
+        private string _checkedPath = string.Empty;
+
         public BindingStatusForm()
         {
             InitializeComponent();
@@ -74,38 +76,7 @@ namespace WorkstationManager
 
             // Item1 is the state, Item2 the folder path the service reports, and Item3 the error
             // text.
-            switch (result.Item1)
-            {
-                case ServiceStates.AvailableRelatedService:
-                    serviceState.Text = Resources.Binding10;
-                    serviceState.BackColor = System.Drawing.Color.Yellow;
-                    break;
-
-                case ServiceStates.AvailableRelatedRoot:
-                    serviceState.Text = Resources.Binding01;
-                    serviceState.BackColor = System.Drawing.Color.Yellow;
-                    break;
-
-                case ServiceStates.AvailableUnrelatedBoth:
-                    serviceState.Text = Resources.Binding00;
-                    serviceState.BackColor = System.Drawing.Color.Yellow;
-                    break;
-
-                case ServiceStates.AvailableRelatedBoth:
-                    serviceState.Text = Resources.Binding11;
-                    serviceState.BackColor = System.Drawing.Color.LimeGreen;
-                    break;
-
-                case ServiceStates.Unavailable:
-                    serviceState.Text = Resources.ServiceUnavailable;
-                    serviceState.BackColor = System.Drawing.Color.OrangeRed;
-                    break;
-
-                case ServiceStates.UnavailableRootForService:
-                    serviceState.Text = Resources.RootUnavailableForService;
-                    serviceState.BackColor = System.Drawing.Color.Orange;
-                    break;
-            }
+            ShowServiceState(serviceState, result.Item1);
 
             return string.IsNullOrEmpty(result.Item3)
                 ? string.Empty
@@ -113,14 +84,57 @@ namespace WorkstationManager
         }
 
         /// <summary>
-        /// refresh is true when the path equals the one already shown, as on a timer tick. A
+        /// Shows a service state with its text and colour; the change service dialog shows its
+        /// check the same way.
+        /// </summary>
+        internal static void ShowServiceState(
+            TextBox service_state,
+            ServiceStates state)
+        {
+            switch (state)
+            {
+                case ServiceStates.AvailableRelatedService:
+                    service_state.Text = Resources.Binding10;
+                    service_state.BackColor = System.Drawing.Color.Yellow;
+                    break;
+
+                case ServiceStates.AvailableRelatedRoot:
+                    service_state.Text = Resources.Binding01;
+                    service_state.BackColor = System.Drawing.Color.Yellow;
+                    break;
+
+                case ServiceStates.AvailableUnrelatedBoth:
+                    service_state.Text = Resources.Binding00;
+                    service_state.BackColor = System.Drawing.Color.Yellow;
+                    break;
+
+                case ServiceStates.AvailableRelatedBoth:
+                    service_state.Text = Resources.Binding11;
+                    service_state.BackColor = System.Drawing.Color.LimeGreen;
+                    break;
+
+                case ServiceStates.Unavailable:
+                    service_state.Text = Resources.ServiceUnavailable;
+                    service_state.BackColor = System.Drawing.Color.OrangeRed;
+                    break;
+
+                case ServiceStates.UnavailableRootForService:
+                    service_state.Text = Resources.RootUnavailableForService;
+                    service_state.BackColor = System.Drawing.Color.Orange;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// refresh is true when the path equals the one checked last, as on a timer tick. A
         /// refresh does not save the path, keeps the current login requirement and skips the
         /// service's root-access check.
         /// </summary>
         private async Task<string> SetRootPathAsync(string path)
         {
             var error_message = string.Empty;
-            var refresh = Path.Equals(path.Trim());
+            var refresh = _checkedPath.Equals(path.Trim());
+            _checkedPath = path.Trim();
 
             // Assigning a different text raises TextChanged, which starts another check of the
             // same path. That second check counts as a refresh.
