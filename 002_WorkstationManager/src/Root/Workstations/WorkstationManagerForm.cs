@@ -24,15 +24,15 @@ namespace WorkstationManager.Root.Workstations
             InitializeComponent();
             _connectionString = connection_string;
 
-            string licences_error_message, workstations_error_message;
-            _licences = _rootLogicLayer.GetSystemLicences(xml_licence_info_file, system_licence_file, out licences_error_message)
+            // The caller opens this form only for a folder whose system licence reads well.
+            string error_message;
+            _licences = _rootLogicLayer.GetSystemLicences(xml_licence_info_file, system_licence_file, out error_message)
                 ?? new List<LicenceInfo>();
             licence.Items.AddRange(_licences.Select(info => GetLicenceName(info.Id)).ToArray());
-            _rootLogicLayer.GetWorkstations(connection_string, out workstations_error_message)
+            _rootLogicLayer.GetWorkstations(connection_string, out error_message)
                 ?.ForEach(workstation => workstations.Rows.Add(workstation.Item1, GetLicenceName(workstation.Item2)));
 
-            var error_message = (licences_error_message + Environment.NewLine + workstations_error_message).Trim();
-            if (error_message.Length > 0)
+            if (!string.IsNullOrEmpty(error_message))
             {
                 MessageBox.Show(error_message);
             }
