@@ -72,15 +72,18 @@ namespace WorkstationManager.Tests
             var connection_string = TestRoot.MakeDatabase("wm_workstations");
             var xml_licence_info_file = _rootLogicLayer.GetXmlLicenceInfoFile();
             var system_licence_file = _rootLogicLayer.GetSystemLicenceFile(TestRoot.MakeFolder());
-            using (var form = new WorkstationManagerForm(connection_string, xml_licence_info_file, system_licence_file))
+            TestRoot.OnUiThread(() =>
             {
-                form.Show();
-                var grid = (DataGridView)form.Controls.Find("workstations", true)[0];
-                grid.Rows.Add("PC1", "Workstation");
-                grid.Rows.Add("PC2", "Workstation");
-                ((Button)form.Controls.Find("save", true)[0]).PerformClick();
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-            }
+                using (var form = new WorkstationManagerForm(connection_string, xml_licence_info_file, system_licence_file))
+                {
+                    form.Show();
+                    var grid = (DataGridView)form.Controls.Find("workstations", true)[0];
+                    grid.Rows.Add("PC1", "Workstation");
+                    grid.Rows.Add("PC2", "Workstation");
+                    ((Button)form.Controls.Find("save", true)[0]).PerformClick();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            });
 
             string error_message;
             var workstations = _rootLogicLayer.GetWorkstations(connection_string, out error_message);
@@ -97,12 +100,15 @@ namespace WorkstationManager.Tests
         public void LicenceViewListsEveryLicenceOfTheSystemLicence()
         {
             var system_licence_file = _rootLogicLayer.GetSystemLicenceFile(TestRoot.MakeFolder());
-            using (var form = new LicenceViewForm(_rootLogicLayer.GetXmlLicenceInfoFile(), system_licence_file, null))
+            TestRoot.OnUiThread(() =>
             {
-                var rows = ((DataGridView)form.Controls.Find("licences", true)[0]).Rows.Cast<DataGridViewRow>()
-                    .Select(row => string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value)));
-                Assert.Equal(new[] { "WS|Workstation|Lets one workstation use the system.|2", "XX|||5" }, rows);
-            }
+                using (var form = new LicenceViewForm(_rootLogicLayer.GetXmlLicenceInfoFile(), system_licence_file, null))
+                {
+                    var rows = ((DataGridView)form.Controls.Find("licences", true)[0]).Rows.Cast<DataGridViewRow>()
+                        .Select(row => string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value)));
+                    Assert.Equal(new[] { "WS|Workstation|Lets one workstation use the system.|2", "XX|||5" }, rows);
+                }
+            });
         }
     }
 }

@@ -53,18 +53,21 @@ namespace WorkstationManager.Tests
         {
             var folder = TestRoot.MakeFolder(TestRoot.Connection(_nowhere, "Host=db"));
             var root_logic_layer = new RootLogicLayer(new RootDataLayer());
-            using (var form = new ChangeServiceForm(_serviceLogicLayer, root_logic_layer, new ConnectionSetting(_nowhere), folder))
+            TestRoot.OnUiThread(() =>
             {
-                form.Show();
-                var apply = (Button)form.Controls.Find("apply", true)[0];
-                apply.PerformClick();
-                Assert.NotEqual(DialogResult.OK, form.DialogResult);
-                Assert.NotEmpty(form.Controls.Find("details", true)[0].Text);
+                using (var form = new ChangeServiceForm(_serviceLogicLayer, root_logic_layer, new ConnectionSetting(_nowhere), folder))
+                {
+                    form.Show();
+                    var apply = (Button)form.Controls.Find("apply", true)[0];
+                    apply.PerformClick();
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                    Assert.NotEmpty(form.Controls.Find("details", true)[0].Text);
 
-                form.Controls.Find("serviceAddress", true)[0].Text = _address;
-                apply.PerformClick();
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-            }
+                    form.Controls.Find("serviceAddress", true)[0].Text = _address;
+                    apply.PerformClick();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            });
 
             string error_message;
             Assert.Equal(_address, root_logic_layer.ReadConnectionSettings(folder, out error_message).Address);

@@ -10,37 +10,40 @@ namespace WorkstationManager.Tests
         [Fact]
         public void MainWindowShowsTheRootStateAndRemembersThePath()
         {
-            var first = TestRoot.MakeFolder();
-            var second = Path.Combine(first, "missing");
-            var old_directory = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = TestRoot.MakeFolder();
-            try
+            TestRoot.OnUiThread(() =>
             {
-                File.WriteAllText("Settings.json", $"{{'root_path': '{first}'}}");
-                using (var form = new BindingStatusForm())
+                var first = TestRoot.MakeFolder();
+                var second = Path.Combine(first, "missing");
+                var old_directory = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = TestRoot.MakeFolder();
+                try
                 {
-                    form.Show();
-                    var root_state = form.Controls.Find("rootState", true)[0];
-                    var view_system_licence = form.Controls.Find("viewSystemLicence", true)[0];
-                    TestRoot.WaitFor(() => root_state.Text == Resources.RootAvailableNoDb);
-                    Assert.True(view_system_licence.Enabled);
-                    Assert.False(form.Controls.Find("configWorkstations", true)[0].Enabled);
+                    File.WriteAllText("Settings.json", $"{{'root_path': '{first}'}}");
+                    using (var form = new BindingStatusForm())
+                    {
+                        form.Show();
+                        var root_state = form.Controls.Find("rootState", true)[0];
+                        var view_system_licence = form.Controls.Find("viewSystemLicence", true)[0];
+                        TestRoot.WaitFor(() => root_state.Text == Resources.RootAvailableNoDb);
+                        Assert.True(view_system_licence.Enabled);
+                        Assert.False(form.Controls.Find("configWorkstations", true)[0].Enabled);
 
-                    form.Controls.Find("rootPath", true)[0].Text = second;
-                    TestRoot.WaitFor(() => root_state.Text == Resources.RootUnavailable2);
-                    Assert.False(view_system_licence.Enabled);
+                        form.Controls.Find("rootPath", true)[0].Text = second;
+                        TestRoot.WaitFor(() => root_state.Text == Resources.RootUnavailable2);
+                        Assert.False(view_system_licence.Enabled);
+                    }
+
+                    using (var form = new BindingStatusForm())
+                    {
+                        form.Show();
+                        TestRoot.WaitFor(() => form.Controls.Find("rootPath", true)[0].Text == second);
+                    }
                 }
-
-                using (var form = new BindingStatusForm())
+                finally
                 {
-                    form.Show();
-                    TestRoot.WaitFor(() => form.Controls.Find("rootPath", true)[0].Text == second);
+                    Environment.CurrentDirectory = old_directory;
                 }
-            }
-            finally
-            {
-                Environment.CurrentDirectory = old_directory;
-            }
+            });
         }
     }
 }

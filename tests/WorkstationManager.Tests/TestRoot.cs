@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using Npgsql;
 using Xunit;
@@ -17,6 +20,51 @@ namespace WorkstationManager.Tests
     /// </summary>
     static class TestRoot
     {
+        private static readonly BlockingCollection<Action> _uiWork = StartUiThread();
+
+        /// <summary>
+        /// Mono brings the awaits of every form back to the thread that made the first control,
+        /// so all the tests that make forms run on one thread, as the program's UI thread.
+        /// </summary>
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            var work = new BlockingCollection<Action>();
+            new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (var action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            }) { IsBackground = true }.Start();
+            return work;
+        }
+
+        public static void OnUiThread(Action test)
+        {
+            Exception failure = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                _uiWork.Add(() =>
+                {
+                    try
+                    {
+                        test();
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (failure != null)
+            {
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            }
+        }
+
         public static string MakeFolder(string connection_xml = null)
         {
             var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
