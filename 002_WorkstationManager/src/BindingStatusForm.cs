@@ -324,7 +324,7 @@ namespace WorkstationManager
             change_service_form.ShowDialog();
 
             // The service binding may have changed in the dialog, so the shown state is reloaded.
-            await RefreshRootServiceConnectionSetting(true);
+            TryShowFailDetails(await RefreshRootServiceConnectionSetting(true));
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using D2Integration;
@@ -45,6 +47,16 @@ namespace WorkstationManager.Tests
             Directory.Delete(folder, true);
             var result = await _serviceLogicLayer.GetServiceStateAsync(new ConnectionSetting(_address), folder, _address, true);
             Assert.Equal(ServiceStates.UnavailableRootForService, result.Item1);
+            Assert.NotEmpty(result.Item3);
+
+            // A service that answers the ping but not the request for its bound path
+            var closing = new TcpListener(IPAddress.Loopback, 0);
+            closing.Start();
+            var closing_address = "127.0.0.1:" + ((IPEndPoint)closing.LocalEndpoint).Port;
+            Task.Run(() => { closing.AcceptTcpClient().Close(); closing.AcceptTcpClient().Close(); });
+            result = await _serviceLogicLayer.GetServiceStateAsync(new ConnectionSetting(closing_address), folder, closing_address, false);
+            closing.Stop();
+            Assert.Equal(ServiceStates.Unavailable, result.Item1);
             Assert.NotEmpty(result.Item3);
         }
 

@@ -40,7 +40,7 @@ namespace WorkstationManager.Service
 
         /// <summary>
         /// The checks run in order: reachability first, then the bound path, then optionally root
-        /// access. Each step can overwrite error_message with its own failure text.
+        /// access. The first step that fails ends the check, with its own failure text.
         /// </summary>
         private ServiceStates GetServiceState(
             ConnectionSetting connection_settings,
@@ -58,6 +58,10 @@ namespace WorkstationManager.Service
             }
 
             path_in_key = GetRootPath(connection_settings, out error_message);
+            if (!string.IsNullOrEmpty(error_message))
+            {
+                return ServiceStates.Unavailable;
+            }
 
             if (need_check_root_access &&
                 !_keyDataLayer.CheckRootPath(connection_settings, out error_message))
