@@ -16,18 +16,18 @@ namespace WorkstationManager.Service
             UnavailableRootForService
         }
 
-        private readonly ServiceDataLayer _keyDataLayer;
+        private readonly ServiceDataLayer _serviceDataLayer;
 
-        public ServiceLogicLayer(ServiceDataLayer key_data_layer)
+        public ServiceLogicLayer(ServiceDataLayer service_data_layer)
         {
-            _keyDataLayer = key_data_layer;
+            _serviceDataLayer = service_data_layer;
         }
 
         public string GetRootPath(
             ConnectionSetting connection_settings,
             out string error_message)
         {
-            return _keyDataLayer.GetRootPath(connection_settings, out error_message);
+            return _serviceDataLayer.GetRootPath(connection_settings, out error_message);
         }
 
         public bool SetRootPath(
@@ -35,7 +35,7 @@ namespace WorkstationManager.Service
             string path,
             out string error_message)
         {
-            return _keyDataLayer.SetRootPath(connection_settings, path, out error_message);
+            return _serviceDataLayer.SetRootPath(connection_settings, path, out error_message);
         }
 
         /// <summary>
@@ -47,29 +47,29 @@ namespace WorkstationManager.Service
             string path,
             string old_address,
             bool need_check_root_access,
-            out string path_in_key,
+            out string path_in_service,
             out string error_message)
         {
-            path_in_key = string.Empty;
+            path_in_service = string.Empty;
 
-            if (!_keyDataLayer.Ping(connection_settings, out error_message))
+            if (!_serviceDataLayer.Ping(connection_settings, out error_message))
             {
                 return ServiceStates.Unavailable;
             }
 
-            path_in_key = GetRootPath(connection_settings, out error_message);
+            path_in_service = GetRootPath(connection_settings, out error_message);
             if (!string.IsNullOrEmpty(error_message))
             {
                 return ServiceStates.Unavailable;
             }
 
             if (need_check_root_access &&
-                !_keyDataLayer.CheckRootPath(connection_settings, out error_message))
+                !_serviceDataLayer.CheckRootPath(connection_settings, out error_message))
             {
                 return ServiceStates.UnavailableRootForService;
             }
 
-            var address_in_key = connection_settings.Address;
+            var address = connection_settings.Address;
 
             // Paths are normalised only when the folder exists locally. For example, "C:\a\"
             // becomes "C:\a", so it equals a bound path of "C:\a". Otherwise the strings are
@@ -81,34 +81,34 @@ namespace WorkstationManager.Service
                                 Path.AltDirectorySeparatorChar);
             }
 
-            if (Directory.Exists(path_in_key))
+            if (Directory.Exists(path_in_service))
             {
-                path_in_key = Path.GetFullPath(path_in_key).TrimEnd(
+                path_in_service = Path.GetFullPath(path_in_service).TrimEnd(
                                 Path.DirectorySeparatorChar,
                                 Path.AltDirectorySeparatorChar);
             }
 
             // The four branches cover every combination of path match and address match.
-            if (path.Equals(path_in_key, StringComparison.InvariantCultureIgnoreCase) &&
-                address_in_key.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
+            if (path.Equals(path_in_service, StringComparison.InvariantCultureIgnoreCase) &&
+                address.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
             {
                 return ServiceStates.AvailableRelatedBoth;
             }
 
-            if (!path.Equals(path_in_key, StringComparison.InvariantCultureIgnoreCase) &&
-                !address_in_key.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
+            if (!path.Equals(path_in_service, StringComparison.InvariantCultureIgnoreCase) &&
+                !address.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
             {
                 return ServiceStates.AvailableUnrelatedBoth;
             }
 
-            if (path.Equals(path_in_key, StringComparison.InvariantCultureIgnoreCase) &&
-                !address_in_key.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
+            if (path.Equals(path_in_service, StringComparison.InvariantCultureIgnoreCase) &&
+                !address.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
             {
                 return ServiceStates.AvailableRelatedService;
             }
 
-            if (!path.Equals(path_in_key, StringComparison.InvariantCultureIgnoreCase) &&
-                address_in_key.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
+            if (!path.Equals(path_in_service, StringComparison.InvariantCultureIgnoreCase) &&
+                address.Equals(old_address, StringComparison.InvariantCultureIgnoreCase))
             {
                 return ServiceStates.AvailableRelatedRoot;
             }
@@ -127,7 +127,7 @@ namespace WorkstationManager.Service
             bool need_check_root_access)
         {
             var error_message = string.Empty;
-            var path_in_key = string.Empty;
+            var path_in_service = string.Empty;
 
             return new Tuple<ServiceStates, string, string>(
                 await Task.Factory.StartNew(
@@ -136,9 +136,9 @@ namespace WorkstationManager.Service
                             path,
                             old_address,
                             need_check_root_access,
-                            out path_in_key,
+                            out path_in_service,
                             out error_message)),
-                path_in_key,
+                path_in_service,
                 error_message);
         }
     }
