@@ -200,7 +200,7 @@ namespace WorkstationManager
                     break;
 
                 case RootLogicLayer.RootStates.UnavailableDbConnection:
-                    rootState.Text = Resources.RootUnavailableUnavailableDb;
+                    rootState.Text = Resources.RootUnavailableDbConnection;
                     rootState.BackColor = System.Drawing.Color.Orange;
 
                     changeService.Enabled = false;
@@ -230,7 +230,7 @@ namespace WorkstationManager
                 // The service is not queried in this state, so the returned error text stays
                 // empty.
                 case RootLogicLayer.RootStates.UnavailableSystemLicence:
-                    rootState.Text = Resources.RootUnavailable2;
+                    rootState.Text = Resources.RootUnavailableSystemLicence;
                     rootState.BackColor = System.Drawing.Color.OrangeRed;
 
                     changeService.Enabled = false;

@@ -29,7 +29,7 @@ namespace WorkstationManager.Tests
                         Assert.False(form.Controls.Find("configWorkstations", true)[0].Enabled);
 
                         form.Controls.Find("rootPath", true)[0].Text = second;
-                        TestRoot.WaitFor(() => root_state.Text == Resources.RootUnavailable2);
+                        TestRoot.WaitFor(() => root_state.Text == Resources.RootUnavailableSystemLicence);
                         Assert.False(view_system_licence.Enabled);
                     }
 
