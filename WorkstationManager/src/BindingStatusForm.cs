@@ -78,9 +78,7 @@ namespace WorkstationManager
             // text.
             ShowServiceState(serviceState, result.Item1);
 
-            return string.IsNullOrEmpty(result.Item3)
-                ? string.Empty
-                : result.Item3;
+            return result.Item3 ?? string.Empty;
         }
 
         /// <summary>
@@ -351,11 +349,11 @@ namespace WorkstationManager
         {
             try
             {
-                File.WriteAllText("Settings.json", $"{{'{"root_path"}': '{path}'}}");
+                File.WriteAllText("Settings.json", $"{{'root_path': '{path}'}}");
             }
             catch
             {
-                // cannot write config file, ignor it
+                // cannot write config file, ignore it
             }
         }
 
